@@ -74,7 +74,7 @@ namespace UnityEngine {
 		// Each angle is kept in 0..360, as the engine reads them back
 		public Vector3 eulerAngles {
 			get { return euler; }
-			set { euler = new Vector3(Wrap(value.x), Wrap(value.y), Wrap(value.z)); }
+			set { euler = new Vector3(Mathf.Wrap(value.x), Mathf.Wrap(value.y), Mathf.Wrap(value.z)); }
 		}
 
 		// Turns forward, Quaternion.Euler(eulerAngles) * Vector3.forward, to point at the target
@@ -83,10 +83,6 @@ namespace UnityEngine {
 			float yaw = MathF.Atan2(d.x, d.z) * 180f / MathF.PI;
 			float pitch = -MathF.Atan2(d.y, MathF.Sqrt(d.x * d.x + d.z * d.z)) * 180f / MathF.PI;
 			eulerAngles = new Vector3(pitch, yaw, 0f);
-		}
-
-		static float Wrap (float angle) {
-			return (angle % 360f + 360f) % 360f;
 		}
 	}
 
@@ -132,10 +128,14 @@ namespace UnityEngine {
 
 		// Lerps the short way round, so 350 to 10 passes through 0
 		public static float LerpAngle (float a, float b, float t) {
-			float delta = ((b - a) % 360f + 360f) % 360f;
+			float delta = Wrap(b - a);
 			if (delta > 180f)
 				delta -= 360f;
 			return a + delta * Clamp(t, 0f, 1f);
+		}
+
+		internal static float Wrap (float angle) {
+			return (angle % 360f + 360f) % 360f;
 		}
 	}
 
