@@ -24,14 +24,15 @@ new GameObject("Controller").AddComponent<Controller>();
 hole.SendMessage("Start");
 
 // The cue ball rolls along +x and turns to face its way; red2 has bounced up to -1.2
-cue.GetComponent<Rigidbody>().velocity = new Vector3(3f, 0f, 0f);
+var roll = cue.GetComponent<Rigidbody>();
+roll.velocity = new Vector3(3f, 0f, 0f);
 balls[1].transform.position = new Vector3(2f, -1.2f, 10f);
 for (int frame = 1; frame <= 180; frame++) {
 	foreach (var ball in balls)
 		ball.SendMessage("FixedUpdate");
 	if (frame == 1)
 		Console.WriteLine("red2 bounced to y -1.2, held at y " + balls[1].transform.position.y);
-	cue.transform.position += cue.GetComponent<Rigidbody>().velocity * Time.deltaTime;
+	cue.transform.position += roll.velocity * Time.deltaTime;
 	cue.transform.eulerAngles = new Vector3(0f, Math.Min(90f, frame * 1.5f), 0f);
 	cam.SendMessage("LateUpdate");
 	if (frame % 45 == 0)
@@ -40,10 +41,11 @@ for (int frame = 1; frame <= 180; frame++) {
 }
 
 var yellow = balls[2];
-yellow.GetComponent<Rigidbody>().velocity = new Vector3(8f, 0f, -4f);
-Console.Write("yellow hits pborder at " + yellow.GetComponent<Rigidbody>().velocity);
+var bounce = yellow.GetComponent<Rigidbody>();
+bounce.velocity = new Vector3(8f, 0f, -4f);
+Console.Write("yellow hits pborder at " + bounce.velocity);
 yellow.SendMessage("OnCollisionEnter", new Collision(new GameObject("pborder")));
-Console.WriteLine(", leaves at " + yellow.GetComponent<Rigidbody>().velocity);
+Console.WriteLine(", leaves at " + bounce.velocity);
 
 // Pots, with the ball on set as the game would; fal stays set until Start, so the foul comes last
 Pot(balls[0], "red", 0);
